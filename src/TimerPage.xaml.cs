@@ -45,6 +45,7 @@ namespace CubeApp
         private void GoBack(object sender, Windows.UI.Xaml.RoutedEventArgs e)
         {
             // Navigates forward to a new MainPage rather than back through the frame's history.
+            timer.Stop();
             Frame.Navigate(typeof(MainPage));
         }
 
@@ -59,7 +60,7 @@ namespace CubeApp
                 // Next excludes its upper bound, so num is 1 to 18; each face owns three numbers
                 // in a row (plain, prime, double), e.g. 7, 8, 9 are U, U', U2.
                 int num = rand.Next(1, 19);
-                if (num != lastOne)     //Tests if the move would be the same as the last one. i.e. U U, L L 
+                if ((num - 1) / 3 != (lastOne - 1) / 3)     //Tests if the move would turn the last one's face. i.e. U U', L2 L 
                 {
                     if (num != (lastOne - 1))
                     {
@@ -94,7 +95,7 @@ namespace CubeApp
                             lastOne = (num);
                         }
                     }
-                    // Only counts draws that differ from lastOne; a repeated number is redrawn.
+                    // Only counts draws on another face than lastOne; a same-face draw is redrawn.
                     scrambleCounter++;
                 }
             }

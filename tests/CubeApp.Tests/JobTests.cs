@@ -39,7 +39,8 @@ namespace CubeApp.Tests
         static string[] Scramble()
         {
             string[] scramble = Text("scrambleBox").Split(' ', StringSplitOptions.RemoveEmptyEntries);
-            Assert.InRange(scramble.Length, 1, 20);
+            Assert.Equal(20, scramble.Length);
+            Assert.All(scramble.Skip(1), (move, i) => Assert.NotEqual(scramble[i][0], move[0]));
             Assert.All(scramble, move => Assert.Contains(move, moves));
             return scramble;
         }
