@@ -70,7 +70,7 @@ namespace CubeApp
                         if (num == 11) scramble += "D' ";
                         if (num == 14) scramble += "R' ";
                         if (num == 17) scramble += "L' ";
-                        lastOne = (num);
+                        lastOne = num;
                     }
                     if (num != (lastOne + 1))
                     {
@@ -92,7 +92,7 @@ namespace CubeApp
                             if (num == 12) scramble += "D2 ";
                             if (num == 15) scramble += "R2 ";
                             if (num == 18) scramble += "L2 ";
-                            lastOne = (num);
+                            lastOne = num;
                         }
                     }
                     // Only counts draws on another face than lastOne; a same-face draw is redrawn.
