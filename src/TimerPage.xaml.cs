@@ -21,7 +21,6 @@ namespace CubeApp
             time = 0;
             rand = new Random();
             timerStarted = false;
-            timer = new Windows.UI.Xaml.DispatcherTimer();
             times = new List<int>();
             timer = new Windows.UI.Xaml.DispatcherTimer();
             timer.Tick += timer_Tick;
