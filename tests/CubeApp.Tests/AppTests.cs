@@ -8,7 +8,7 @@ using Xunit;
 
 namespace CubeApp.Tests
 {
-    public class JobTests
+    public class AppTests
     {
         static readonly string[] moves = "F B U D R L".Split(' ').SelectMany(face => new[] { face, face + "'", face + "2" }).ToArray();
 
